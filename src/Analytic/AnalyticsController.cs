@@ -1,0 +1,18 @@
+using PlayFab;
+using PlayFab.ClientModels;
+
+namespace Velvomex.Ohsheep.Analytic
+{
+    // PlayFab takes events only from a logged-in client.
+    public static class AnalyticsController
+    {
+        public static void SendplayfabGameLaunchAnalytics(bool isLoggedIn)
+        {
+            if (isLoggedIn)
+            {
+                var request = new WriteClientPlayerEventRequest { EventName = "game_launch" };
+                PlayFabClientAPI.WritePlayerEvent(request, result => { }, error => { });
+            }
+        }
+    }
+}
