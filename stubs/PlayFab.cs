@@ -8,6 +8,7 @@ namespace PlayFab
     public static class PlayFabClientAPI
     {
         private static bool loggedIn;
+
         public static bool IsClientLoggedIn() => loggedIn;
 
         public static void LoginWithCustomID(LoginWithCustomIDRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback)

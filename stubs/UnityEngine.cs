@@ -16,6 +16,7 @@ namespace UnityEngine
         public string sceneName;
         public bool isDone;
         public float progress => isDone ? 1 : 0.9f;
+
         public bool allowSceneActivation
         {
             set
@@ -32,6 +33,7 @@ namespace UnityEngine
     {
         public GameObject gameObject = new GameObject();
         private List<IEnumerator> coroutines = new List<IEnumerator>();
+
         public void StartCoroutine(IEnumerator routine)
         {
             if (routine.MoveNext())
