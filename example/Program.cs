@@ -1,4 +1,3 @@
-using System;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Velvomex.Ohsheep.Loading;
@@ -6,4 +5,4 @@ using Velvomex.Ohsheep.Loading;
 // Does the engine's part.
 var loading = new LoadingViewController { loadingImage = new Image(), slider = new Slider() };
 loading.Play();
-Console.WriteLine(SceneManager.activeScene + " is open, the bar at " + loading.slider.value);
+System.Console.WriteLine(SceneManager.activeScene + " is open, the bar at " + loading.slider.value);

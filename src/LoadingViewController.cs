@@ -33,7 +33,13 @@ namespace Velvomex.Ohsheep.Loading
 
             PlayerWipeController.PlayerBackUpAndRestore();
 
+#if UNITY_ANDROID
             loadingImage.sprite = androidSplash;
+#elif UNITY_IOS
+            loadingImage.sprite = iOSSplash;
+#else
+            loadingImage.sprite = commonSplash;
+#endif
 
             slider.value = 0;
             serverProgress = 0;

@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine, DOTween and the studio's hyper-casual plug-in.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
@@ -9,7 +8,7 @@ namespace UnityEngine
     public class Sprite { }
     public class GameObject { public void SetActive(bool value) { } }
     public static class Application { public static string persistentDataPath = System.IO.Path.GetTempPath(); }
-    public static class SystemInfo { public static string deviceUniqueIdentifier = Environment.MachineName; }
+    public static class SystemInfo { public static string deviceUniqueIdentifier = System.Environment.MachineName; }
     public static class Resources { public static void UnloadUnusedAssets() { } }
     public class AsyncOperation
     {

@@ -3,7 +3,6 @@ using PlayFab.ClientModels;
 
 namespace Velvomex.Ohsheep.Analytic
 {
-    // PlayFab takes events only from a logged-in client.
     public static class AnalyticsController
     {
         public static void SendplayfabGameLaunchAnalytics(bool isLoggedIn)

@@ -12,7 +12,7 @@ namespace Velvomex.Ohsheep.Database
 
         public static void SetTime(string key, DateTime time)
         {
-            var lines = File.Exists(SavePath) ? File.ReadAllLines(SavePath) : new string[0];
+            var lines = File.Exists(SavePath) ? File.ReadAllLines(SavePath) : [];
             File.WriteAllLines(SavePath, lines.Where(line => !line.StartsWith(key + "=")).Append(key + "=" + time.ToString("o")));
         }
     }
